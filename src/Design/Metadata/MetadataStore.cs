@@ -1,4 +1,3 @@
-using System.Windows.Controls;
 using System.ComponentModel.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
@@ -6,17 +5,12 @@ using System.Windows;
 using Microsoft.Windows.Design;
 using Microsoft.Windows.Design.Metadata;
 using System;
-using Microsoft.Windows.Design.Features;
 using System.Linq;
-using Microsoft.Windows.Design.PropertyEditing;
 using Infragistics.Controls.Grids;
 using Infragistics.Windows.Design;
 using System.Reflection;
 using System.Diagnostics;
 using System.Text;
-using Infragistics.Collections;
-using Infragistics.Windows.Controls;
-using Microsoft.Windows.Design.Interaction;
 
 namespace Infragistics.Controls.Grids.XamPivotGridGroupingDesign
 {
