@@ -19,9 +19,9 @@ namespace Infragistics.Controls.Grids.XamPivotGridGroupingDesign
 		#region Member Variables
 
 		static byte
-			_toolBoxBrowsableBehaviur_AddedByDefault = 0,
+			_toolBoxBrowsableBehavior_AddedByDefault = 0,
 			_toolBoxBrowsableBehavior_CanBeAdded = 1,
-			_toolBoxBrowsableBehaviur_Disabled = 2;
+			_toolBoxBrowsableBehavior_Disabled = 2;
 
 		internal static Type ToolboxBrowsableBehaviorType = typeof( Microsoft.Windows.Design.ToolboxBrowsableAttribute ).Assembly.GetExportedTypes( )
 														   .FirstOrDefault( type => type.Name == "ToolboxBrowsableBehavior" );
@@ -43,9 +43,9 @@ namespace Infragistics.Controls.Grids.XamPivotGridGroupingDesign
 				if( hideFromToolbox && couldBeAddedToToolboxManually )
 					value = Enum.ToObject( ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_CanBeAdded );
 				else if( hideFromToolbox )
-					value = Enum.ToObject( ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehaviur_Disabled );
+					value = Enum.ToObject( ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_Disabled );
 				else
-					value = Enum.ToObject( ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehaviur_AddedByDefault );
+					value = Enum.ToObject( ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_AddedByDefault );
 
 				if( value != null )
 					attribute = (Attribute)Activator.CreateInstance( typeof( Microsoft.Windows.Design.ToolboxBrowsableAttribute ), value );
