@@ -29,7 +29,7 @@ namespace Microsoft.Windows.Design.Metadata
 
 		public void AddCustomAttributes( Type type, params Attribute[] attributes )
 		{
-			AddCustomAttributes( type, (string)null, attributes );
+			AddCustomAttributes( type, null, attributes );
 		}
 
 		public void AddCustomAttributes( Type type, string memberName, params Attribute[] attributes )
